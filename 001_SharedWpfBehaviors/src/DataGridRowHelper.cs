@@ -32,10 +32,14 @@ public static class DataGridRowHelper
 		DependencyObject d,
 		DependencyPropertyChangedEventArgs e)
 	{
-		// Only a true value on a DataGridRow subscribes; setting false never unsubscribes, and
-		// each false-to-true change adds another handler.
-		if (d is DataGridRow row &&
-			e.NewValue is bool enabled &&
+		// Remove the handler first, so false unsubscribes and true never adds a second one.
+		if (d is not DataGridRow row)
+		{
+			return;
+		}
+
+		row.DataContextChanged -= Row_DataContextChanged;
+		if (e.NewValue is bool enabled &&
 			enabled)
 		{
 			row.DataContextChanged += Row_DataContextChanged;
