@@ -39,8 +39,7 @@ public static class DataGridRowHelper
 		}
 
 		row.DataContextChanged -= Row_DataContextChanged;
-		if (e.NewValue is bool enabled &&
-			enabled)
+		if (e.NewValue is true)
 		{
 			row.DataContextChanged += Row_DataContextChanged;
 			// Force initial update (in case DC already set)
